@@ -41,7 +41,7 @@ namespace ConsoleApplication2
             Console.WriteLine("pubDate:{0}", obj.pubDate);
             Console.WriteLine("ttl:{0}", obj.ttl);
 
-            foreach (var iitem in obj.items)
+            foreach (var iitem in obj.items ?? new System.Collections.Generic.List<Channel_Item>())
             {
                 // Skips the empty placeholder item added above when the feed had exactly one
                 // entry.
@@ -52,8 +52,8 @@ namespace ConsoleApplication2
                 Console.WriteLine("description:{0}", iitem.description);
                 Console.WriteLine("pubDate:{0}", iitem.pubDate);
                 Console.WriteLine("guid:{0}", iitem.guid);
-                // Throws if an item has no description element, since description is then null.
-                Console.WriteLine("content:{0}", iitem.description.content);
+                // An item without a description element prints an empty content line.
+                Console.WriteLine("content:{0}", iitem.description?.content);
             }
             Console.ReadKey();
         }

@@ -74,5 +74,23 @@ namespace ConsoleApplication2.Tests
             Assert.Equal(2, printed.Split(new[] { "title:" }, StringSplitOptions.None).Length - 1);
             Assert.EndsWith("content:<p>Hello from the <b>first</b> post.</p>" + Environment.NewLine, printed);
         }
+
+        [Fact]
+        public void FeedWithoutItemsOrWithoutAnItemDescriptionStillPrints()
+        {
+            XmlDocument empty = LoadSample();
+            foreach (XmlNode item in empty.SelectNodes("rss/channel/item"))
+            {
+                item.ParentNode.RemoveChild(item);
+            }
+            Assert.EndsWith("ttl:60" + Environment.NewLine, Run(empty));
+
+            XmlDocument bare = LoadSample();
+            XmlNode description = bare.SelectSingleNode("rss/channel/item/description");
+            description.ParentNode.RemoveChild(description);
+            string printed = Run(bare);
+            Assert.Contains("guid:http://blog.example.com/1.html" + Environment.NewLine + "content:" + Environment.NewLine, printed);
+            Assert.Contains("content:<p>The second post & more.</p>", printed);
+        }
     }
 }
