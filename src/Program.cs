@@ -30,30 +30,30 @@ namespace ConsoleApplication2
             // Omitting the root object lets the JSON map directly onto Channel instead of a
             // wrapper with a channel property.
             string json = JsonConvert.SerializeXmlNode(doc, Newtonsoft.Json.Formatting.Indented, true);
-            var obj = JsonConvert.DeserializeObject<Channel>(json);
+            var channel = JsonConvert.DeserializeObject<Channel>(json);
 
             //print
-            Console.WriteLine("title:{0}", obj.title);
-            Console.WriteLine("link:{0}", obj.link);
-            Console.WriteLine("description:{0}", obj.description);
-            Console.WriteLine("language:{0}", obj.language);
-            Console.WriteLine("lastBuildDate:{0}", obj.lastBuildDate);
-            Console.WriteLine("pubDate:{0}", obj.pubDate);
-            Console.WriteLine("ttl:{0}", obj.ttl);
+            Console.WriteLine("title:{0}", channel.title);
+            Console.WriteLine("link:{0}", channel.link);
+            Console.WriteLine("description:{0}", channel.description);
+            Console.WriteLine("language:{0}", channel.language);
+            Console.WriteLine("lastBuildDate:{0}", channel.lastBuildDate);
+            Console.WriteLine("pubDate:{0}", channel.pubDate);
+            Console.WriteLine("ttl:{0}", channel.ttl);
 
-            foreach (var iitem in obj.items ?? new System.Collections.Generic.List<Channel_Item>())
+            foreach (var item in channel.items ?? new System.Collections.Generic.List<Channel_Item>())
             {
                 // Skips the empty placeholder item added above when the feed had exactly one
                 // entry.
-                if (iitem == null) continue;
+                if (item == null) continue;
                 Console.WriteLine();
-                Console.WriteLine("title:{0}", iitem.title);
-                Console.WriteLine("link:{0}", iitem.link);
-                Console.WriteLine("description:{0}", iitem.description);
-                Console.WriteLine("pubDate:{0}", iitem.pubDate);
-                Console.WriteLine("guid:{0}", iitem.guid);
+                Console.WriteLine("title:{0}", item.title);
+                Console.WriteLine("link:{0}", item.link);
+                Console.WriteLine("description:{0}", item.description);
+                Console.WriteLine("pubDate:{0}", item.pubDate);
+                Console.WriteLine("guid:{0}", item.guid);
                 // An item without a description element prints an empty content line.
-                Console.WriteLine("content:{0}", iitem.description?.content);
+                Console.WriteLine("content:{0}", item.description?.content);
             }
             Console.ReadKey();
         }
