@@ -1,5 +1,6 @@
 using Newtonsoft.Json;
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Xml;
 namespace ConsoleApplication2
@@ -8,16 +9,14 @@ namespace ConsoleApplication2
     {
         static void Main(string[] args)
         {
-            string docstr = System.IO.File.ReadAllText(".\\cnblogs.xml");
+            string docstr = File.ReadAllText(".\\cnblogs.xml");
             XmlDocument doc = new XmlDocument();
             // The file must be well-formed XML; a parse error or a missing file throws here and
             // ends the program.
             doc.LoadXml(docstr);
-            var node = doc.SelectSingleNode("rss");
-            string innerxml = node.InnerXml;
             // Reloading the rss element's inner XML makes channel the document root, so the JSON
             // below starts at the channel fields.
-            doc.LoadXml(innerxml);
+            doc.LoadXml(doc.SelectSingleNode("rss").InnerXml);
             XmlNodeList nodelist = doc.SelectNodes("channel/item");
             // With a single item the converter would emit an object rather than an array;
             // appending an empty item forces an array, which prints as a null entry and is
@@ -41,7 +40,7 @@ namespace ConsoleApplication2
             Console.WriteLine("pubDate:{0}", channel.pubDate);
             Console.WriteLine("ttl:{0}", channel.ttl);
 
-            foreach (var item in channel.items ?? new System.Collections.Generic.List<Channel_Item>())
+            foreach (var item in channel.items ?? new List<Channel_Item>())
             {
                 // Skips the empty placeholder item added above when the feed had exactly one
                 // entry.
