@@ -6,7 +6,7 @@ using Xunit;
 namespace ConsoleApplication2.Tests
 {
     /// <summary>
-    /// Runs the program's own entry point in a temporary folder; both tests set the current folder
+    /// Runs the program's own entry point in a temporary folder; the tests set the current folder
     /// and Console.Out, so they stay in one class and never run at once.
     /// </summary>
     public class ProgramTests
